@@ -37,6 +37,11 @@ namespace NTidy
 
 	public class TidyAttribute
 	{
+		public unsafe TidyAttribute(Tidy.AttrVal* attr_)
+		{
+			attr = attr_;
+		}
+
 		public unsafe string Name {
 			// new string(sbyte*) reads bytes up to the first zero with the default ANSI code page;
 			// a null pointer gives String.Empty, so an attribute without a name or value reads as
@@ -287,6 +292,11 @@ namespace NTidy
 	 */
 	public class TidyAttributeCollection : System.Collections.IEnumerable
 	{
+		public unsafe TidyAttributeCollection(Tidy.Node* node_)
+		{
+			node = node_;
+		}
+
 		public virtual unsafe System.Collections.IEnumerator GetEnumerator()
 		{
 			return new TidyAttributeEnumerator(node);
