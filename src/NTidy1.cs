@@ -517,6 +517,7 @@ namespace NTidy
 			if (doc_ == null)
 				throw new ArgumentNullException("doc");
 			doc = doc_;
+			TidyMessageCollection.Register(doc);
 		}
 
 		/// <summary>
