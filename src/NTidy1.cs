@@ -578,8 +578,15 @@ namespace NTidy
 
 			StringPtr config = new StringPtr(configFile);
 
-			return (TidyStatus)Tidy.tidyLoadConfig(doc,
-				config.ToSTR());
+			try
+			{
+				return (TidyStatus)Tidy.tidyLoadConfig(doc,
+					config.ToSTR());
+			}
+			finally
+			{
+				config.ReleaseString();
+			}
 		}
 
 		/// <summary>
@@ -599,10 +606,18 @@ namespace NTidy
 			config = new StringPtr(configFile);
 			enc = new StringPtr(charenc);
 
-			// The native result is cast to TidyStatus without a check, the same way as Status.
-			return (TidyStatus)Tidy.tidyLoadConfigEnc(doc,
-				config.ToSTR(),
-				enc.ToSTR());
+			try
+			{
+				// The native result is cast to TidyStatus without a check, the same way as Status.
+				return (TidyStatus)Tidy.tidyLoadConfigEnc(doc,
+					config.ToSTR(),
+					enc.ToSTR());
+			}
+			finally
+			{
+				config.ReleaseString();
+				enc.ReleaseString();
+			}
 		}
 
 		public unsafe TidyStatus CleanAndRepair()

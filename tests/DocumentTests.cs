@@ -44,6 +44,28 @@ public class DocumentTests
 		TidyDocument enc = Docs.Parse("");
 		Assert.Equal(TidyStatus.Ok, enc.LoadConfigEnc(Docs.ConfigFile("wrap: 20\n"), "utf8"));
 		Assert.Equal(0u, enc.ConfigErrorCount);
+
+		// Each load frees the ANSI copy of its path again, so many loads hold no native memory.
+		string path = Docs.ConfigFile("wrap: 20\n");
+		path = Path.GetDirectoryName(path) + new string('/', 3000) + Path.GetFileName(path);
+		long before = NativeInUse();
+		for (int i = 0; i < 5000; i++)
+		{
+			Assert.Equal(TidyStatus.Ok, enc.LoadConfig(path));
+			Assert.Equal(TidyStatus.Ok, enc.LoadConfigEnc(path, "utf8"));
+		}
+		Assert.True(NativeInUse() - before < 10_000_000);
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	struct MallInfo { public nuint Arena, OrdBlks, SmBlks, HBlks, HBlkHd, UsmBlks, FsmBlks, UordBlks, FordBlks, KeepCost; }
+	[DllImport("c")] static extern MallInfo mallinfo2();
+
+	// The bytes that the native heap has handed out and not had back.
+	static long NativeInUse()
+	{
+		MallInfo info = mallinfo2();
+		return (long)(info.UordBlks + info.HBlkHd);
 	}
 
 	[Fact]
