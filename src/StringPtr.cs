@@ -1,17 +1,37 @@
-using System.Runtime.InteropServices;
+using System;
 
 namespace NTidy
 {
 	internal partial class StringPtr
 	{
-		/// <summary>
-		/// The cleanup that ReleaseString runs: frees the buffer from StringToHGlobalAnsi. Not a
-		/// destructor, so only ReleaseString frees it; the cleared pointer makes a second call free nothing.
-		/// </summary>
-		private void Finalize()
+		public StringPtr(string s)
 		{
-			Marshal.FreeHGlobal(m_ptr);
-			m_ptr = 0;
+			// StringToHGlobalAnsi allocates unmanaged memory and converts the text with the system
+			// ANSI code page, so characters that code page cannot hold do not survive the round
+			// trip. Memory from this call is freed with Marshal.FreeHGlobal.
+			nint ptr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s);
+			m_ptr = ptr;
 		}
+
+		/// <summary>
+		/// The returned pointer points into the unmanaged buffer held in m_ptr and stays usable
+		/// only while that buffer is allocated.
+		/// </summary>
+		public unsafe sbyte* ToSTR()
+		{
+			return (sbyte*)((System.IntPtr)m_ptr).ToPointer();
+		}
+
+		/// <summary>
+		/// GC.SuppressFinalize comes first so the runtime will not run the finalizer again on
+		/// collection; the cleanup in Finalize runs here instead.
+		/// </summary>
+		public void ReleaseString()
+		{
+			GC.SuppressFinalize(this);
+			Finalize();
+		}
+
+		private nint m_ptr;
 	}
 }

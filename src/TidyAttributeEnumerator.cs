@@ -1,27 +1,33 @@
 namespace NTidy
 {
-	public partial class TidyAttributeEnumerator
+	/*
+	 *    Represents an enumerator for all attributes in TidyAttributeCollection.
+	 */
+	public partial class TidyAttributeEnumerator : System.Collections.IEnumerator
 	{
-		public unsafe TidyAttributeEnumerator(Tidy.Node* node_)
+		/// <summary>
+		/// Clearing attr makes Current return null until the enumerator is advanced again, and
+		/// reseted records that the next step begins from the start.
+		/// </summary>
+		public virtual unsafe void Reset()
 		{
-			node = node_;
-			Reset();
+			reseted = true;
+			attr = null;
 		}
 
-		/// <summary>
-		/// The first step after construction or Reset takes the node's first attribute, a later
-		/// one the attribute after the current one.
-		/// </summary>
-		public virtual unsafe bool MoveNext()
-		{
-			if (reseted)
-			{
-				reseted = false;
-				attr = Tidy.tidyAttrFirst(node);
+		public virtual unsafe object Current {
+			get {
+				// Current returns null instead of throwing when there is no current attribute,
+				// both before the first step and after Reset.
+				if (attr != null)
+					return new TidyAttribute(attr);
+				else
+					return null;
 			}
-			else
-				attr = Tidy.tidyAttrNext(attr);
-			return attr != null;
 		}
+
+		private unsafe Tidy.Node* node;
+		private unsafe Tidy.AttrVal* attr;
+		private bool reseted;
 	}
 }
