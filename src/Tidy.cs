@@ -59,17 +59,14 @@ namespace NTidy
 		[DllImport(Lib)] internal static extern int tidyAttrIsEvent(AttrVal* tattr);
 		[DllImport(Lib)] internal static extern AttrVal* tidyAttrGetById(Node* tnod, int attId);
 
-		internal static class TidyInterop
-		{
-			[DllImport(Lib, EntryPoint = "tidyOptGetId")] internal static extern int TidyGetOptionID(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptGetName")] internal static extern sbyte* TidyOptGetName(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptGetType")] internal static extern int TidyOptGetType(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptIsReadOnly")] internal static extern int TidyOptIsReadOnly(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptGetCategory")] internal static extern int TidyOptGetCategory(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptGetDefault")] internal static extern sbyte* TidyOptGetDefault(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptGetDefaultInt")] internal static extern ulong TidyOptGetInt(Option* opt);
-			[DllImport(Lib, EntryPoint = "tidyOptGetDefaultBool")] internal static extern int TidyOptGetBool(Option* opt);
-		}
+		[DllImport(Lib)] internal static extern int tidyOptGetId(Option* opt);
+		[DllImport(Lib)] internal static extern sbyte* tidyOptGetName(Option* opt);
+		[DllImport(Lib)] internal static extern int tidyOptGetType(Option* opt);
+		[DllImport(Lib)] internal static extern int tidyOptIsReadOnly(Option* opt);
+		[DllImport(Lib)] internal static extern int tidyOptGetCategory(Option* opt);
+		[DllImport(Lib)] internal static extern sbyte* tidyOptGetDefault(Option* opt);
+		[DllImport(Lib)] internal static extern ulong tidyOptGetDefaultInt(Option* opt);
+		[DllImport(Lib)] internal static extern int tidyOptGetDefaultBool(Option* opt);
 
 		// libtidy 5.6 exports no per-attribute calls; these helpers rest on tidyAttrGetId and
 		// tidyAttrGetById with the TidyAttrId values of its tidyenum.h. An attribute libtidy does

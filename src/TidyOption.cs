@@ -23,44 +23,44 @@ namespace NTidy
 
         public unsafe int ID
         {
-            get { return Tidy.TidyInterop.TidyGetOptionID(opt); }
+            get { return Tidy.tidyOptGetId(opt); }
         }
 
         public unsafe string Name
         {
             // Each call copies the native characters into a new managed string.
-            get { return new string(Tidy.TidyInterop.TidyOptGetName(opt)); }
+            get { return new string(Tidy.tidyOptGetName(opt)); }
         }
 
         public unsafe int Type
         {
-            get { return Tidy.TidyInterop.TidyOptGetType(opt); }
+            get { return Tidy.tidyOptGetType(opt); }
         }
 
         public unsafe bool IsReadOnly
         {
-            get { return Tidy.TidyInterop.TidyOptIsReadOnly(opt) != 0; }
+            get { return Tidy.tidyOptIsReadOnly(opt) != 0; }
         }
 
         public unsafe int Category
         {
-            get { return Tidy.TidyInterop.TidyOptGetCategory(opt); }
+            get { return Tidy.tidyOptGetCategory(opt); }
         }
 
         public unsafe string Default
         {
-            get { return new string(Tidy.TidyInterop.TidyOptGetDefault(opt)); }
+            get { return new string(Tidy.tidyOptGetDefault(opt)); }
         }
 
         public unsafe int DefaultInt
         {
             // Narrows the native integer value to int.
-            get { return (int)Tidy.TidyInterop.TidyOptGetInt(opt); }
+            get { return (int)Tidy.tidyOptGetDefaultInt(opt); }
         }
 
         public unsafe bool DefaultBool
         {
-            get { return Tidy.TidyInterop.TidyOptGetBool(opt) != 0; }
+            get { return Tidy.tidyOptGetDefaultBool(opt) != 0; }
         }
     }
 }
