@@ -9,8 +9,7 @@ namespace NTidy
 			// StringToHGlobalAnsi allocates unmanaged memory and converts the text with the system
 			// ANSI code page, so characters that code page cannot hold do not survive the round
 			// trip. Memory from this call is freed with Marshal.FreeHGlobal.
-			nint ptr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s);
-			m_ptr = ptr;
+			m_ptr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s);
 		}
 
 		/// <summary>
@@ -19,7 +18,7 @@ namespace NTidy
 		/// </summary>
 		public unsafe sbyte* ToSTR()
 		{
-			return (sbyte*)((System.IntPtr)m_ptr).ToPointer();
+			return (sbyte*)m_ptr;
 		}
 
 		/// <summary>

@@ -99,11 +99,8 @@ namespace NTidy
 			if (charenc == null)
 				throw new ArgumentNullException("charenc");
 
-			StringPtr config = null;
-			StringPtr enc = null;
-
-			config = new StringPtr(configFile);
-			enc = new StringPtr(charenc);
+			StringPtr config = new StringPtr(configFile);
+			StringPtr enc = new StringPtr(charenc);
 
 			try
 			{
