@@ -142,7 +142,7 @@ namespace NTidy
 		internal static int tidyAttrIsFor(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_FOR); }
 		internal static int tidyAttrIsSelected(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_SELECTED); }
 		internal static int tidyAttrIsChecked(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_CHECKED); }
-		internal static int tidyAttrIsLand(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_LANG); }
+		internal static int tidyAttrIsLang(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_LANG); }
 		internal static int tidyAttrIsTarget(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_TARGET); }
 		internal static int tidyAttrIsHttpEquiv(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_HTTP_EQUIV); }
 		internal static int tidyAttrIsRel(AttrVal* tattr) { return AttrIs(tattr, TidyAttr_REL); }

@@ -119,7 +119,7 @@ namespace NTidy
 		}
 
 		public unsafe bool IsLand {
-			get { return Tidy.tidyAttrIsLand(attr) != 0; }
+			get { return Tidy.tidyAttrIsLang(attr) != 0; }
 		}
 
 		public unsafe bool IsTarget {

@@ -13,13 +13,13 @@ namespace NTidy
         private TidyNode current;
         private bool reseted;
 
-        public TidyChildNodeEnumerator(TidyNode current_)
+        public TidyChildNodeEnumerator(TidyNode parent_)
         {
-            if (current_ == null)
+            if (parent_ == null)
             {
                 throw new ArgumentNullException("parent");
             }
-            parent = current_;
+            parent = parent_;
             Reset();
         }
 
